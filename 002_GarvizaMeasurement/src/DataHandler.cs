@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+
+namespace Garviza.Measurement
+{
+    /// <summary>
+    /// Keeps the registered configs and tells the subclass when one starts or stops.
+    /// </summary>
+    public abstract class DataHandler
+    {
+        protected List<MeasureConfig> regMeasuresConfigs;
+
+        public DataHandler()
+        {
+            regMeasuresConfigs = new List<MeasureConfig>();
+        }
+
+        public void registerMeasureConfig(MeasureConfig mc)
+        {
+            lock (regMeasuresConfigs)
+                regMeasuresConfigs.Add(mc);
+            
+            // Called outside the lock, with the config already listed.
+            startMeasure(mc);
+        }
+        public void unregisterMeasureConfig(MeasureConfig mc)
+        {
+            lock (regMeasuresConfigs)
+                regMeasuresConfigs.Remove(mc);
+            // The config is removed first, so stopMeasure sees only the remaining ones.
+            stopMeasure(mc);
+        }
+
+        public void unregisterAllMeasureConfigs()
+        {
+            // Here stopMeasure runs while every config is still listed; the list is emptied only
+            // afterwards.
+            foreach (MeasureConfig mc in regMeasuresConfigs)
+                stopMeasure(mc);
+            lock (regMeasuresConfigs)
+                regMeasuresConfigs.Clear();
+        }
+
+        protected abstract void startMeasure(MeasureConfig mc);
+        protected abstract void stopMeasure(MeasureConfig mc);
+    }
+}
