@@ -194,8 +194,9 @@ namespace ccs30
 
         private void scaling_grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // RowIndex -1 is the header row.
-            if (e.RowIndex >= 0)
+            // RowIndex -1 is the header row. Mono also raises this event while Rows.Add fills a
+            // new row, before the constructor has set its Tag.
+            if (e.RowIndex >= 0 && scaling_grid.Rows[e.RowIndex].Tag != null)
             {
                 double scale = 1, gain = 1;
                 string sign = "";

@@ -207,8 +207,9 @@ namespace ccs30
 			}
 			// Controls on every tab except admin_tab are enabled only while the transmitter is
 			// online. Collection mode changes no control states.
-			if (online && run && configmode != ConfigurationMode.Collection)
+			if (online && run)
 			{
+				if (configmode != ConfigurationMode.Collection)
 				foreach (object obj in tabs.Controls)
 				{
 					Control control = (Control)obj;
@@ -325,8 +326,9 @@ namespace ccs30
 					}
 				}
 			}
-			else if (configmode != ConfigurationMode.Collection)
+			else
 			{
+				if (configmode != ConfigurationMode.Collection)
 				foreach (object obj3 in tabs.Controls)
 				{
 					Control control2 = (Control)obj3;

@@ -11,6 +11,7 @@ namespace ccs30
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.TS30_X2))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.TS30_X2P_523))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.TS30_X2P_524))]
+    [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.THB))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.TLeo1x))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.TLex1))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Garviza.Device.TLeo3))]

@@ -642,7 +642,9 @@ namespace Garviza.Measurement
 
                 MemoryStream sr = new MemoryStream(header);
 
-                headeri.Load(sr);
+                // Read as text: the header declares utf-16 (createHeader's StringWriter) but is
+                // stored as UTF-8, which XmlDocument refuses when it reads the bytes itself.
+                headeri.Load(new StreamReader(sr));
 
 
                 XmlNodeList xnl = headeri.SelectNodes("/MeasureConfig/ConnectionsDict/DictionaryEntry");
