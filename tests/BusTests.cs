@@ -96,6 +96,8 @@ namespace Tests
                 {
                     GarvizaCom g = new GarvizaCom(com, 1);
                     g.F33(1, 10, 1 + 16 + 32);
+                    Assert.True(g.wakeUp());
+                    Thread.Sleep(400);
                     Assert.False(g.wakeUp());
                     Dictionary<string, object> config = com.getConfigCopy();
                     config["baudrate"] = 115200;
@@ -104,6 +106,7 @@ namespace Tests
                     Assert.True(com.IsOpen);
                     Assert.True(g.wakeUp());
                     g.F33(1, 10, 0);
+                    Thread.Sleep(400);
                     Assert.False(g.wakeUp());
                 }
                 finally

@@ -77,9 +77,10 @@ namespace Tests
                     Assert.Equal(3, t.Vars["lowPasFilter"].ToByte());
                     Assert.Equal(3, create(bus, 1).Vars["lowPasFilter"].ToByte());
 
-                    // The com byte as the form writes it: the device switches, then the port follows.
+                    // The com byte as the form writes it: the port follows, the device switches shortly after.
                     t.Vars["baudrate"].write(TS30.baudrateToIndex(115200));
                     t.setComConfig("baudrate", 115200);
+                    Thread.Sleep(400);
                     Assert.True(new TransmitterFactory().isOnline(t, true));
                     Assert.Equal(1, t.GarvizaCom.F32(1, 10));
 

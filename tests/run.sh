@@ -10,7 +10,7 @@ fi
 shim=""
 if [ -f stubs/libptyshim.so ]; then shim=LD_PRELOAD=$PWD/stubs/libptyshim.so; fi
 out=$(mktemp)
-xvfb-run -a env $shim dotnet test ccs30.slnx -c Release --no-build 2>&1 | tee "$out"
+timeout 1500 xvfb-run -a env $shim dotnet test ccs30.slnx -c Release --no-build 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 awk '/Failed: .*Passed: / { gsub(",", ""); for (i = 1; i < NF; i++) { if ($i == "Failed:") f += $(i + 1); if ($i == "Passed:") p += $(i + 1) } }
      END { printf "%d passed, %d failed\n", p, f }' "$out"

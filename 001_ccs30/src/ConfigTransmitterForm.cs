@@ -52,10 +52,8 @@ namespace ccs30
 
             foreach (channel_anzeige ca in channel_displays)
             {
-                // These displays are added to x2p524_channels_panel further down, but here they
-                // are removed from advanced_X2P_5_24_tab. Only clearing the list is certain to
-                // happen on this path.
-                advanced_X2P_5_24_tab.Controls.Remove(ca);
+                // These displays are added to x2p524_channels_panel further down.
+                x2p524_channels_panel.Controls.Remove(ca);
             }
 
             channel_displays.Clear();

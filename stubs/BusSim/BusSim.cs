@@ -25,8 +25,9 @@
 // Every device answers at its own address and at 250; several answers at once collide into one
 // frame whose bytes are the OR of all answers (its CRC fails). Address 0 is not used.
 // The com byte (F32 register 10 of TS30/TS30_X2P_524, F100 block 0 byte 1 of THB/TS30_X2/
-// TS30_X2P_523; bit 0: 0 = 9600, 1 = 115200 baud) takes effect after the answer: from then on
-// the device ignores requests sent at another baud rate.
+// TS30_X2P_523; bit 0: 0 = 9600, 1 = 115200 baud) takes effect 300 ms after the last write to
+// it, so several settings can be written one after the other: from then on the device ignores
+// requests sent at another baud rate.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -91,7 +92,7 @@ static class BusSim
                 byte[] answer = null;
                 foreach (Device d in devices)
                 {
-                    if ((frame[0] != d.Address && frame[0] != 250) || (lineBaud != 0 && lineBaud != d.Baud)) continue;
+                    if ((frame[0] != d.Address && frame[0] != 250) || (lineBaud != 0 && lineBaud != d.CurrentBaud())) continue;
                     byte[] a = d.Answer(frame);
                     if (answer == null) answer = a;
                     else
@@ -129,7 +130,8 @@ class Device
     static readonly DateTime Start = DateTime.Now;
 
     public byte Address;
-    public int Baud = 9600;
+    int baud = 9600, pendingBaud = 9600;
+    DateTime switchAt = DateTime.MaxValue;
     readonly string type;
     readonly uint sn;
     readonly float[] coefficients = new float[64];
@@ -188,7 +190,7 @@ class Device
         Array.Copy(f, 3, p, 0, p.Length);
         byte[] a;
         int reg = p.Length >= 2 ? p[0] << 8 | p[1] : 0;
-        int newBaud = Baud;
+        int newBaud = -1;
         switch (fn)
         {
             case 48: a = new byte[] { (byte)(Array.IndexOf(Types, type) + 1), 5, 20 }; break;
@@ -228,7 +230,21 @@ class Device
         frame[frame.Length - 2] = (byte)crc;
         frame[frame.Length - 1] = (byte)(crc >> 8);
         if (fn == 66) Address = p[0];
-        Baud = newBaud;
+        if (newBaud > 0)
+        {
+            pendingBaud = newBaud;
+            switchAt = DateTime.Now.AddMilliseconds(300);
+        }
         return frame;
+    }
+
+    public int CurrentBaud()
+    {
+        if (DateTime.Now >= switchAt)
+        {
+            baud = pendingBaud;
+            switchAt = DateTime.MaxValue;
+        }
+        return baud;
     }
 }
