@@ -662,16 +662,19 @@ namespace ccs30
             this.label29.AutoSize = true;
             this.label29.Location = new Point(8, 74);
             this.label29.Name = "label29";
+            this.label29.Enabled = false;
             this.label29.Text = "Paritätsbit:";
 
             this.parityBit_label.AutoSize = true;
             this.parityBit_label.Location = new Point(110, 74);
             this.parityBit_label.Name = "parityBit_label";
+            this.parityBit_label.Enabled = false;
             this.parityBit_label.Text = "-";
 
             this.label30.AutoSize = true;
             this.label30.Location = new Point(168, 74);
             this.label30.Name = "label30";
+            this.label30.Enabled = false;
             this.label30.Text = "Neu:";
 
             this.parityBit_pnl.Controls.Add(this.newParityEven_rdo);
@@ -683,12 +686,14 @@ namespace ccs30
 
             this.newParityEven_rdo.Location = new Point(0, 2);
             this.newParityEven_rdo.Name = "newParityEven_rdo";
+            this.newParityEven_rdo.Enabled = false;
             this.newParityEven_rdo.Size = new Size(70, 17);
             this.newParityEven_rdo.TabIndex = 0;
             this.newParityEven_rdo.Text = "Gerade";
 
             this.newParityOdd_rdo.Location = new Point(76, 2);
             this.newParityOdd_rdo.Name = "newParityOdd_rdo";
+            this.newParityOdd_rdo.Enabled = false;
             this.newParityOdd_rdo.Size = new Size(80, 17);
             this.newParityOdd_rdo.TabIndex = 1;
             this.newParityOdd_rdo.Text = "Ungerade";
