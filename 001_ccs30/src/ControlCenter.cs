@@ -26,6 +26,10 @@ namespace ccs30
         {
             Instance = this;
             InitializeComponent();
+            // German captions for the empty graph until a measurement is recorded or opened.
+            graph.GraphPane.Title.Text = "";
+            graph.GraphPane.XAxis.Title.Text = "Zeit";
+            graph.GraphPane.YAxis.Title.Text = "Druck";
             port_combo.Items.AddRange(SerialPort.GetPortNames());
             if (port_combo.Items.Count > 0)
                 port_combo.SelectedIndex = 0;
