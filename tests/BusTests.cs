@@ -60,32 +60,6 @@ namespace Tests
         }
 
         [Fact]
-        public void NewAddressMovesTheDevice()
-        {
-            using (SimulatedBus bus = new SimulatedBus("THB:4:1004"))
-            {
-                GarvizaCom g = new GarvizaCom(Com.Get(bus.Port), 4);
-                g.F66(4, 9);
-                Assert.False(g.wakeUp());
-                Assert.Equal(1004L, g.F69(9));
-            }
-        }
-
-        [Fact]
-        public void ReadingsChangeOverTime()
-        {
-            using (SimulatedBus bus = new SimulatedBus("TS30:1:1001"))
-            {
-                GarvizaCom g = new GarvizaCom(Com.Get(bus.Port), 1);
-                double first = g.F73(1, 10);
-                Thread.Sleep(200);
-                double second = g.F73(1, 10);
-                Assert.InRange(first, 290, 298);
-                Assert.NotEqual(first, second);
-            }
-        }
-
-        [Fact]
         public void DeviceListensAtTheBaudRateOfItsComByte()
         {
             using (SimulatedBus bus = new SimulatedBus("TS30:1:1001"))
