@@ -175,7 +175,7 @@ namespace ccs30
             {
                 // A later search for the device uses its new baud rate.
                 transmitterToSelect = selectedTransmitter;
-                baudrate250 = (int)selectedTransmitter.getComConfig("baudrate");
+                baudrate250 = selectedTransmitter.Baudrate;
             }
             showAgain();
         }

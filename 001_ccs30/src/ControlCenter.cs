@@ -57,9 +57,8 @@ namespace ccs30
             Com com = Com.Get(port);
             Dictionary<string, object> config = new Dictionary<string, object>
             {
-                { "portname", port }, { "baudrate", baudrate }, { "parity", Parity.None }, { "stopbit", StopBits.One }
+                { "baudrate", baudrate }, { "parity", Parity.None }, { "stopbit", StopBits.One }
             };
-            com.setConfig(config);
             GarvizaCom gcom = new GarvizaCom(com, 250);
             TransmitterFactory tfac = new TransmitterFactory();
             ui(() => { Transmitters.Clear(); ShowTransmitters(); });

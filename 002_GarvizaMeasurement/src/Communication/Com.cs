@@ -80,6 +80,8 @@ namespace Garviza.Communication
                 {
                     if (kv.Key != "portname") this.config[kv.Key] = kv.Value;
                 }
+                if (port.BaudRate == (int)this.config["baudrate"] && port.Parity == (Parity)this.config["parity"] && port.StopBits == (StopBits)this.config["stopbit"])
+                    return;
                 // Parity cannot be changed on an open pseudo-terminal, so the port is reopened.
                 bool wasOpen = port.IsOpen;
                 if (wasOpen) port.Close();

@@ -47,7 +47,7 @@ namespace Garviza.Device
         {
             try
             {
-                return t.GarvizaCom.wakeUp_with_distinct_adress(t.Address) || (retry && t.GarvizaCom.wakeUp_with_distinct_adress(t.Address));
+                return t.GarvizaCom.wakeUp() || (retry && t.GarvizaCom.wakeUp());
             }
             catch (crcException)
             {
