@@ -44,4 +44,30 @@ namespace Tests
             File.Delete(Port);
         }
     }
+    /// <summary>Helpers the tests share.</summary>
+    public static class Bus
+    {
+        /// <summary>The transmitter the factory builds for address on the bus (at baudrate when given).</summary>
+        public static Garviza.Device.Transmitter Identify(SimulatedBus bus, int address, int? baudrate = null)
+        {
+            Garviza.Communication.Com com = Garviza.Communication.Com.Get(bus.Port);
+            System.Collections.Generic.Dictionary<string, object> config = com.getConfigCopy();
+            if (baudrate.HasValue)
+                config["baudrate"] = baudrate.Value;
+            return new Garviza.Device.TransmitterFactory().createTransmitter(new Garviza.Communication.GarvizaCom(com, (byte)address), config, address);
+        }
+
+        /// <summary>Runs the message loop until cond holds or ms have passed; tells whether it held.</summary>
+        public static bool Until(Func<bool> cond, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!cond())
+            {
+                if (DateTime.Now > end) return false;
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
 }

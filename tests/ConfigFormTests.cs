@@ -20,19 +20,6 @@ namespace Tests
             return (T)typeof(ConfigTransmitterForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
 
-        /// <summary>Keeps the UI running (the worker hands its updates over through Invoke) until cond holds.</summary>
-        private static bool until(Func<bool> cond, int seconds)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!cond())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
-
         private static bool connected(Form f)
         {
             return get<Label>(f, "status_lb").Text == "verbunden";
@@ -46,14 +33,6 @@ namespace Tests
             get<Button>(f, button).PerformClick();
         }
 
-        private static Transmitter find(SimulatedBus bus, int baudrate, int address)
-        {
-            Com com = Com.Get(bus.Port);
-            Dictionary<string, object> config = com.getConfigCopy();
-            config["baudrate"] = baudrate;
-            return new TransmitterFactory().createTransmitter(new GarvizaCom(com, (byte)address), config, address);
-        }
-
         [Fact]
         public void Address250FindsTheDeviceAndWritingAnAddressMovesIt()
         {
@@ -64,7 +43,7 @@ namespace Tests
                 using (ConfigTransmitterForm f = new ConfigTransmitterForm(bus.Port, 9600))
                 {
                     f.Show();
-                    Assert.True(until(() => connected(f), 10));
+                    Assert.True(Bus.Until(() => connected(f), 10000));
                     Assert.Equal("TS30 (1)", get<Label>(f, "type250_lb").Text);
                     Assert.Equal("1007", get<Label>(f, "sn250_lb").Text);
                     Assert.Equal("250", get<Label>(f, "address_label").Text);
@@ -74,10 +53,10 @@ namespace Tests
                     Assert.Equal("9", get<Label>(f, "address_label").Text);
                     Assert.Equal("9", get<Label>(f, "address2_label").Text);
                     Thread.Sleep(1500);
-                    Assert.True(until(() => connected(f), 5));
+                    Assert.True(Bus.Until(() => connected(f), 5000));
                     f.Close();
-                    Assert.Equal(typeof(TS30), find(bus, 9600, 9).GetType());
-                    Assert.Equal(typeof(GarvizaDevice), find(bus, 9600, 7).GetType());
+                    Assert.Equal(typeof(TS30), Bus.Identify(bus, 9, 9600).GetType());
+                    Assert.Equal(typeof(GarvizaDevice), Bus.Identify(bus, 7, 9600).GetType());
                 }
             }
             finally
@@ -95,7 +74,7 @@ namespace Tests
                 f.Show();
                 // The colliding answers fail their CRC: the worker asks whether to go on searching.
                 Func<Form> question = () => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "Mehrere Transmitter");
-                Assert.True(until(() => question() != null, 10));
+                Assert.True(Bus.Until(() => question() != null, 10000));
                 Assert.Equal("-", get<Label>(f, "type250_lb").Text);
                 Assert.False(connected(f));
                 Form box = question();
@@ -121,7 +100,7 @@ namespace Tests
                     using (ConfigTransmitterForm f = new ConfigTransmitterForm("1004"))
                     {
                         f.Show();
-                        Assert.True(until(() => connected(f), 10));
+                        Assert.True(Bus.Until(() => connected(f), 10000));
                         Assert.True(get<Button>(f, "writeUart_btn").Enabled);
                         get<ComboBox>(f, "newBaudrate_combo").SelectedIndex = 1;
                         click(f, "writeUart_btn");
@@ -129,11 +108,11 @@ namespace Tests
                         Assert.Equal(115200, t.getComConfig("baudrate"));
                         // The form reconnects at the new rate (the X2P 5/24 after its error count).
                         Thread.Sleep(1000);
-                        Assert.True(until(() => connected(f), 20));
+                        Assert.True(Bus.Until(() => connected(f), 20000));
                         Assert.Equal(115200, Com.Get(bus.Port).getConfigCopy()["baudrate"]);
                         f.Close();
                     }
-                    Assert.Equal(type, find(bus, 115200, 4).GetType());
+                    Assert.Equal(type, Bus.Identify(bus, 4, 115200).GetType());
                 }
             }
             finally
@@ -152,7 +131,7 @@ namespace Tests
                 using (ConfigTransmitterForm f = new ConfigTransmitterForm("1001"))
                 {
                     f.Show();
-                    Assert.True(until(() => connected(f), 10));
+                    Assert.True(Bus.Until(() => connected(f), 10000));
                     Assert.False(get<Button>(f, "writeUart_btn").Enabled);
                     f.Close();
                 }

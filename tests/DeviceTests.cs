@@ -14,12 +14,6 @@ namespace Tests
 {
     public class DeviceTests
     {
-        private static Transmitter create(SimulatedBus bus, int address)
-        {
-            Com com = Com.Get(bus.Port);
-            return new TransmitterFactory().createTransmitter(new GarvizaCom(com, (byte)address), com.getConfigCopy(), address);
-        }
-
         [Fact]
         public void FactoryBuildsEachTypeWithItsTables()
         {
@@ -30,7 +24,7 @@ namespace Tests
                 Type[] types = { typeof(TS30), typeof(THB), typeof(TS30_X2), typeof(TS30_X2P_523), typeof(TS30_X2P_524), typeof(TK114) };
                 for (int a = 1; a <= 6; a++)
                 {
-                    Transmitter t = create(bus, a);
+                    Transmitter t = Bus.Identify(bus, a);
                     Assert.Equal(types[a - 1], t.GetType());
                     Assert.Equal("" + (1000 + a), t.ID);
                     Assert.Equal(1000 + a, t.SN);
@@ -39,24 +33,24 @@ namespace Tests
                     Assert.True(t.Channels.ContainsKey("P1"));
                     Assert.True(tfac.isOnline(t, false));
                 }
-                ts30 = create(bus, 1);
+                ts30 = Bus.Identify(bus, 1);
                 Assert.True(ts30.hasChannel(typeof(CChannel)) && ts30.hasChannel(typeof(SChannel)) && ts30.hasChannel(typeof(AChannel)));
                 Assert.Equal("CH0", ((AChannel)ts30.Channels["Analog 1"]).Source.Name);
-                Assert.Equal("P1", ((AChannel)create(bus, 2).Channels["Analog 1"]).Source.Name);
-                Transmitter x2 = create(bus, 3);
+                Assert.Equal("P1", ((AChannel)Bus.Identify(bus, 2).Channels["Analog 1"]).Source.Name);
+                Transmitter x2 = Bus.Identify(bus, 3);
                 Assert.True(x2.Channels["ConTc"] is TChannel && x2.Channels["Cond"] is ConductivityChannel);
                 Assert.Equal("", ((TS30_X2)x2).LF_Sensor_Version);
-                Transmitter x524 = create(bus, 5);
+                Transmitter x524 = Bus.Identify(bus, 5);
                 Assert.Equal("1005", x524.Vars["Product-Number"].ToString());
                 Assert.Equal(0.1, x524.Vars["TOB1_Accuracy"].ToDouble(), 6);
                 Assert.Equal(10.0, x524.Vars["P2_SPS"].ToDouble());
                 Assert.Equal(35, x524.Vars["MODBUS Inter-Frame Time 9k6"].ToByte());
 
-                Transmitter nobody = create(bus, 9);
+                Transmitter nobody = Bus.Identify(bus, 9);
                 Assert.Equal(typeof(GarvizaDevice), nobody.GetType());
                 Assert.Equal((byte)9, nobody.Address);
                 Assert.False(tfac.isOnline(nobody, true));
-                Assert.Throws<crcException>(() => create(bus, 250));
+                Assert.Throws<crcException>(() => Bus.Identify(bus, 250));
             }
             // The port itself is gone now: ConfigTransmitterForm shows "Comport ist nicht vorhanden!".
             Assert.Throws<IOException>(() => tfac.isOnline(ts30, true));
@@ -71,11 +65,11 @@ namespace Tests
                 using (SimulatedBus bus = new SimulatedBus("TS30:1:1001"))
                 {
                     Security.Instance.Level = Security.AccessLevel.User;
-                    Transmitter t = create(bus, 1);
+                    Transmitter t = Bus.Identify(bus, 1);
                     Assert.Equal(0, t.Vars["lowPasFilter"].ToByte());
                     t.Vars["lowPasFilter"].write((byte)3);
                     Assert.Equal(3, t.Vars["lowPasFilter"].ToByte());
-                    Assert.Equal(3, create(bus, 1).Vars["lowPasFilter"].ToByte());
+                    Assert.Equal(3, Bus.Identify(bus, 1).Vars["lowPasFilter"].ToByte());
 
                     // The com byte as the form writes it: the port follows, the device switches shortly after.
                     t.Vars["baudrate"].write(TS30.baudrateToIndex(115200));
@@ -101,7 +95,7 @@ namespace Tests
         {
             using (SimulatedBus bus = new SimulatedBus("TS30:1:1001"))
             {
-                Channel p1 = create(bus, 1).Channels["P1"];
+                Channel p1 = Bus.Identify(bus, 1).Channels["P1"];
                 double first = p1.Measure().Value;
                 Thread.Sleep(300);
                 double second = p1.Measure(false).Value;
@@ -115,13 +109,13 @@ namespace Tests
         {
             using (SimulatedBus bus = new SimulatedBus("THB:1:1001"))
             {
-                Transmitter t = create(bus, 1), old = create(bus, 1);
+                Transmitter t = Bus.Identify(bus, 1), old = Bus.Identify(bus, 1);
                 t.setNewAddress(17);
                 Assert.False(new TransmitterFactory().isOnline(old, true));
                 Assert.Equal((byte)17, t.GarvizaCom.Address);
                 Assert.True(new TransmitterFactory().isOnline(t, false));
                 Assert.False(t.GarvizaCom.wakeUp_with_distinct_adress(1));
-                Assert.Equal("1001", create(bus, 17).ID);
+                Assert.Equal("1001", Bus.Identify(bus, 17).ID);
             }
         }
 
@@ -168,13 +162,13 @@ namespace Tests
                 Security.Instance.Level = Security.AccessLevel.User;
                 try
                 {
-                    Transmitter x2 = create(bus, 1);
+                    Transmitter x2 = Bus.Identify(bus, 1);
                     Assert.Equal(5, x2.Vars["ConversionSpeedADC"].ToByte());
                     x2.Vars["adaptiveFilter"].write(true);
                     x2.Vars["ConversionSpeedADC"].write((byte)7);
                     x2.Vars["lowPasFilter"].write((byte)4);
                     Assert.Equal(new byte[] { 2, 4, 2, 0, 0 }, x2.GarvizaCom.F100(1, 1));
-                    Transmitter ts30 = create(bus, 2);
+                    Transmitter ts30 = Bus.Identify(bus, 2);
                     Assert.Equal(4, ts30.Vars["overSamplingRatio"].ToByte());
                     ts30.Vars["samplePerAverage"].write((byte)3);
                     ts30.Vars["overSamplingRatio"].write((byte)7);

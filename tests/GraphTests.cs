@@ -28,14 +28,7 @@ public class GraphTests : IDisposable
     /// <summary>Pumps the UI thread until done() (checks that throw IOException count as not done).</summary>
     private static void waitFor(Func<bool> done, int ms = 5000)
     {
-        DateTime end = DateTime.Now.AddMilliseconds(ms);
-        Func<bool> ok = () => { try { return done(); } catch (IOException) { return false; } };
-        while (!ok() && DateTime.Now < end)
-        {
-            Application.DoEvents();
-            Thread.Sleep(20);
-        }
-        Assert.True(ok());
+        Assert.True(Bus.Until(() => { try { return done(); } catch (IOException) { return false; } }, ms));
     }
 
     private static ControlCenter searched(SimulatedBus bus)

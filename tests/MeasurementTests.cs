@@ -66,9 +66,7 @@ public class MeasurementTests : IDisposable
 
     private static void waitFor(Func<bool> done)
     {
-        for (int i = 0; i < 100 && !done(); i++)
-            Thread.Sleep(50);
-        Assert.True(done());
+        Assert.True(Tests.Bus.Until(done, 5000));
     }
 
     [Fact]
