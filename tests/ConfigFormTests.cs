@@ -110,6 +110,8 @@ namespace Tests
                         Thread.Sleep(1000);
                         Assert.True(Bus.Until(() => connected(f), 20000));
                         Assert.Equal(115200, Com.Get(bus.Port).getConfigCopy()["baudrate"]);
+                        // The form was filled anew: each channel display is in the panel once.
+                        Assert.Equal(get<List<ccs30.Forms.channel_anzeige>>(f, "channel_displays").Count, get<Panel>(f, "x2p524_channels_panel").Controls.Count);
                         f.Close();
                     }
                     Assert.Equal(type, Bus.Identify(bus, 4, 115200).GetType());
@@ -118,6 +120,33 @@ namespace Tests
             finally
             {
                 Security.Instance.Level = Security.AccessLevel.Guest;
+            }
+        }
+
+        [Fact]
+        public void FormIsFilledWhileTheSearchHoldsThePortOpen()
+        {
+            using (SimulatedBus bus = new SimulatedBus("TS30:1:1001"))
+            using (ControlCenter cc = new ControlCenter())
+            {
+                cc.Search(bus.Port, 9600, 1);
+                Com com = Com.Get(bus.Port);
+                com.open(cc);
+                try
+                {
+                    using (ConfigTransmitterForm f = new ConfigTransmitterForm("1001"))
+                    {
+                        f.Show();
+                        Assert.Equal("1001", get<Label>(f, "sn_lb").Text);
+                        Assert.Contains(get<TabPage>(f, "communication_tab"), get<TabControl>(f, "tabs").TabPages.Cast<TabPage>());
+                        Assert.True(Bus.Until(() => connected(f), 10000));
+                        f.Close();
+                    }
+                }
+                finally
+                {
+                    com.close(cc);
+                }
             }
         }
 

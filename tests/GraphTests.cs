@@ -47,6 +47,8 @@ public class GraphTests : IDisposable
         using (ControlCenter cc = searched(bus))
         {
             control<NumericUpDown>(cc, "interval_ud").Value = 0.2m;
+            // A file that cannot be created stops the start, and nothing is recorded.
+            Assert.ThrowsAny<IOException>(() => cc.StartMeasure(Path.Combine(dir, "missing", "rec.cc3")));
             string cc3 = Path.Combine(dir, "rec.cc3");
             MeasureConfig mc = cc.StartMeasure(cc3);
             Assert.Equal(cc.Transmitters.Values.Sum(t => t.Channels.Count), mc.Connections.Count);
@@ -115,6 +117,41 @@ public class GraphTests : IDisposable
             gu.update();
             Assert.Equal(29.0 / 86400, x.Max, 9);
             Assert.Equal(9.0 / 86400, x.Min, 9);
+        }
+    }
+
+    [Fact]
+    public void GraphSettingsKeepTheWindowWidthAndTheOffsetInDivisions()
+    {
+        MeasureConfig mc = pressure(10);
+        Channel p1 = (Channel)mc.Connections[0];
+        using (ZedGraphControl graph = new ZedGraphControl())
+        {
+            ZGraphUpdater gu = new ZGraphUpdater(graph, mc) { FixGraphScale = true, GraphWidth = new TimeSpan(1, 2, 0, 0) };
+            using (ConfigGraphForm f = new ConfigGraphForm(mc, graph, gu, new TextObj("", 0, 0)))
+            {
+                Assert.Equal(new TimeSpan(1, 2, 0, 0), gu.GraphWidth);
+                f.Show();
+                control<RadioButton>(f, "unitDiv_rdio").Checked = true;
+                DataGridView grid = control<DataGridView>(f, "scaling_grid");
+                grid[2, 0].Value = "1";
+                Func<string> label = () => gu.CVS[p1].LI.Label.Text;
+                // Picks units/div in the cell's combo as a user does, then commits it.
+                Action<string> choose = item =>
+                {
+                    grid.CurrentCell = grid[1, 0];
+                    grid.BeginEdit(true);
+                    ((ComboBox)grid.EditingControl).SelectedItem = item;
+                    Assert.Equal(1 / double.Parse(item), gu.CVS[p1].Gain, 9);
+                    Assert.Equal(1, gu.CVS[p1].Offset, 9);
+                    Assert.Equal("1001:P1 (" + item + " " + UnitCalculator.Instance.SelectedUnit.Name + "/div +1)", label());
+                    grid.EndEdit();
+                    Assert.Equal("1001:P1 (" + item + " " + UnitCalculator.Instance.SelectedUnit.Name + "/div +1)", label());
+                };
+                choose("2");
+                choose("5");
+                f.Close();
+            }
         }
     }
 

@@ -97,6 +97,69 @@ public class MeasurementTests : IDisposable
     }
 
     [Fact]
+    public void NewPathsWhileSavingGiveCompleteFiles()
+    {
+        MeasureConfig mc = config(0);
+        mc.Settings.Set("EnableSaving", true);
+        mc.Settings.Set("SavePath", Path.Combine(dir, "old.cc3"));
+        mc.Settings.Set("CSVSavePath", Path.Combine(dir, "old.csv"));
+        mc.Settings.Set("SaveInterval", (int)TimeSpan.FromMilliseconds(50).Ticks);
+        CcsMeasurePersistent saver = new CcsMeasurePersistent(mc);
+        saver.StartAutoSave();
+        add(mc, 3);
+        Thread.Sleep(200);
+        string cc3 = Path.Combine(dir, "new.cc3"), csv = Path.Combine(dir, "new.csv");
+        mc.Settings.Set("SavePath", cc3);
+        mc.Settings.Set("CSVSavePath", csv);
+        saver.updateConfig();
+        add(mc, 2);
+        saver.EndAutoSave();
+        FieldInfo csvStream = typeof(CcsMeasurePersistent).GetField("CSV_fs", BindingFlags.NonPublic | BindingFlags.Instance);
+        waitFor(() => csvStream.GetValue(saver) == null);
+        Assert.Equal(describe(mc), describe(CcsMeasurePersistent.OpenMeasureConfig(cc3)));
+        string[] lines = File.ReadAllLines(csv);
+        Assert.Equal("Name;Test;", lines[0]);
+        Assert.Equal(6 + 5, lines.Length);
+    }
+
+    private class RegisteringSaver : IMeasurePersistent
+    {
+        public MeasureConfig Other;
+        public int Ends;
+        public void StartAutoSave() { }
+        public void EndAutoSave()
+        {
+            Ends++;
+            if (Other != null)
+                DataPersistent.Instance.registerMeasureConfig(Other);
+        }
+    }
+
+    [Fact]
+    public void UnregisteringAllStopsEachConfigAndKeepsOneRegisteredMeanwhile()
+    {
+        MeasureConfig first = new MeasureConfig(), second = new MeasureConfig();
+        RegisteringSaver s1 = new RegisteringSaver { Other = second }, s2 = new RegisteringSaver();
+        DataPersistent.Instance.addSaver(first, s1);
+        DataPersistent.Instance.addSaver(second, s2);
+        DataPersistent.Instance.registerMeasureConfig(first);
+        try
+        {
+            DataPersistent.Instance.unregisterAllMeasureConfigs();
+            Assert.Equal(1, s1.Ends);
+            s1.Other = null;
+            DataPersistent.Instance.unregisterAllMeasureConfigs();
+            Assert.Equal(1, s1.Ends);
+            Assert.Equal(1, s2.Ends);
+        }
+        finally
+        {
+            DataPersistent.Instance.removeSaver(first);
+            DataPersistent.Instance.removeSaver(second);
+        }
+    }
+
+    [Fact]
     public void SavedFileReopensWithChannelsDevicesAndReadings()
     {
         MeasureConfig mc = config(4);
@@ -172,6 +235,12 @@ public class MeasurementTests : IDisposable
         Assert.Equal(describe(mc), describe(CcsMeasurePersistent.OpenMeasureConfig(path)));
         damageHeader(path);
         Assert.Equal(describe(mc), describe(CcsMeasurePersistent.OpenMeasureConfig(path)));
+
+        // A file cut off inside its header opens empty.
+        File.WriteAllBytes(path, File.ReadAllBytes(path).Take(100).ToArray());
+        System.Threading.Tasks.Task<MeasureConfig> open = System.Threading.Tasks.Task.Run(() => CcsMeasurePersistent.OpenMeasureConfig(path));
+        Assert.True(open.Wait(5000));
+        Assert.Empty(open.Result.Connections);
     }
 
     [Fact]

@@ -82,13 +82,15 @@ namespace ccs30
             }
             //load settings
             legend_chkbx.Checked = graph.GraphPane.Legend.IsVisible;
-            roll_chkbx.Checked = gu.FixGraphScale;
             graphwidth_dt.Enabled = gu.FixGraphScale;
             graphwidth_ud.Enabled = gu.FixGraphScale;
             // This anchor must stay equal to the MinDate and to the anchor subtracted in
-            // graphwidth_dt_ValueChanged.
-            graphwidth_dt.Value = new DateTime(2000, 1, 1, 0,0,0).Add(gu.GraphWidth);
+            // graphwidth_dt_ValueChanged. The picker takes the part below a day, the up-down the
+            // days.
+            graphwidth_dt.Value = new DateTime(2000, 1, 1, 0,0,0).AddTicks(gu.GraphWidth.Ticks % TimeSpan.TicksPerDay);
             graphwidth_ud.Value = (int)gu.GraphWidth.TotalDays;
+            // Checked only now: its handler computes the width from the picker and the up-down.
+            roll_chkbx.Checked = gu.FixGraphScale;
             // Checking a radio button runs unitDiv_rdio_CheckedChanged only when the value
             // actually changes. When EnableUnitPDiv is false, the designer's disabled grid and the
             // gray cells already match that state.
@@ -200,8 +202,8 @@ namespace ccs30
             {
                 double scale = 1, gain = 1;
                 string sign = "";
-                // For the offset column, the column before it is the units/div column.
-                if (double.TryParse(scaling_grid[e.ColumnIndex, e.RowIndex].Value.ToString(), out scale) && double.TryParse(scaling_grid[e.ColumnIndex - 1, e.RowIndex].Value.ToString(), out gain))
+                // Whichever column was edited, the offset is in column 2 and the units/div in column 1.
+                if (double.TryParse(scaling_grid[2, e.RowIndex].Value.ToString(), out scale) && double.TryParse(scaling_grid[1, e.RowIndex].Value.ToString(), out gain))
                 {
                     if (e.ColumnIndex == 2)
                     {
@@ -247,6 +249,8 @@ namespace ccs30
                 comboChange = (DataGridViewComboBoxEditingControl)e.Control;
                 // The combo reports a selection before the cell value is committed, so the gain
                 // takes effect while the user is still choosing.
+                // The grid reuses one editing control, so the handler is subscribed only once.
+                comboChange.SelectedIndexChanged -= new EventHandler(comboChange_SelectedIndexChanged);
                 comboChange.SelectedIndexChanged += new EventHandler(comboChange_SelectedIndexChanged);
             }
         }
@@ -266,15 +270,15 @@ namespace ccs30
                     gu.changeGain((Channel)scaling_grid.Rows[rowIndex].Tag, 1 / gain);
                 }
 
-                // An offset of "0" is not rescaled and leaves the label without a sign.
+                // An offset of "0" is not set again and leaves the label without a sign.
                 if (scaling_grid[2, rowIndex].Value.ToString() != "0")
                 {
                     scale = 0;
-                    if (double.TryParse(scaling_grid[2, rowIndex].Value.ToString(), out scale) && double.TryParse(scaling_grid[1, rowIndex].Value.ToString(), out gain))
+                    // The cell still holds the old units/div until the edit is committed, so gain
+                    // keeps the chosen one. The offset stays in divisions.
+                    if (double.TryParse(scaling_grid[2, rowIndex].Value.ToString(), out scale))
                     {
-                        // The offset is divided by units/div. Example: offset 2 at 5 units/div
-                        // passes 0.4.
-                        gu.changeOffset((Channel)scaling_grid.Rows[rowIndex].Tag, scale / gain);
+                        gu.changeOffset((Channel)scaling_grid.Rows[rowIndex].Tag, scale);
                     }
                 }
 

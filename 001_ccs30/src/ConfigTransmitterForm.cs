@@ -91,6 +91,10 @@ namespace ccs30
                 {
                     error_label.Text = e.Message;
                 }
+            }
+            // The tabs are filled whenever the port is open, also when someone else opened it.
+            if (selectedTransmitter.GarvizaCom.Com.IsOpen)
+            {
                 //General-Settings Page
                 //-----------------------------------------------
                 try
@@ -446,10 +450,10 @@ namespace ccs30
                                 stop_bit_combo.Visible = selectedTransmitter.Vars["stopbit"].Readable;
 
                                 //SET WRITEABLE
-                                stopbit_title.Enabled = selectedTransmitter.Vars["parity"].Writeable;
-                                stopBit_label.Enabled = selectedTransmitter.Vars["parity"].Writeable;
-                                new_stoptbit_title.Enabled = selectedTransmitter.Vars["parity"].Writeable;
-                                stop_bit_combo.Enabled = selectedTransmitter.Vars["parity"].Writeable;
+                                stopbit_title.Enabled = selectedTransmitter.Vars["stopbit"].Writeable;
+                                stopBit_label.Enabled = selectedTransmitter.Vars["stopbit"].Writeable;
+                                new_stoptbit_title.Enabled = selectedTransmitter.Vars["stopbit"].Writeable;
+                                stop_bit_combo.Enabled = selectedTransmitter.Vars["stopbit"].Writeable;
 
                                 //SET READ-DATA
                                 if (resetWriteValues)
@@ -535,6 +539,7 @@ namespace ccs30
                     //Advanced Tabe
                     //-----------------------------------------------
                     foundReadable = false;
+                    writeTComp_btn.Enabled = false;
                     try
                     {
                         //Temperaturkompensation
@@ -559,8 +564,8 @@ namespace ccs30
                             {
                                 newTempIntervall_tb.Text = "" + (selectedTransmitter.Vars["temperaturMeasureIntervall"].ToByte() * selectedTransmitter.TempIntervalTic);
                             }
-                            // The write button is also set with |=, so an enabled state from an
-                            // earlier device carries over to the next one.
+                            // The write button is also set with |=, from false above, so any
+                            // one writeable variable enables it.
                             writeTComp_btn.Enabled |= selectedTransmitter.Vars["temperaturMeasureIntervall"].Writeable;
                         }
                         else
@@ -721,10 +726,8 @@ namespace ccs30
                             {
                                 newLowpass_combo.SelectedIndex = selectedTransmitter.Vars["lowPasFilter"].ToByte();
                             }
-                            // Takes the text from the combo. When no reset happens, this reads
-                            // whatever the user selected, not the device value. With nothing
-                            // selected, it throws and the rest of the tab is skipped.
-                            lowpass_tb.Text = newLowpass_combo.SelectedItem.ToString();
+                            // Shows the device value, whatever the user has selected in the combo.
+                            lowpass_tb.Text = newLowpass_combo.Items[selectedTransmitter.Vars["lowPasFilter"].ToByte()].ToString();
                         }
                         else
                         {
@@ -1856,14 +1859,12 @@ namespace ccs30
                             }
                             else
                             {
-                                // When "lowPasFilter" is missing, these lines change the X2P
-                                // controls, not the 524 ones.
-                                lowpass_filt_X2P_lbl.Enabled = false;
-                                hz_x2p_lbl.Enabled = false;
-                                hz_x2p_lbl2.Enabled = false;
-                                lowpassX2P_tb.Enabled = false;
-                                newLowpassX2P_combo.Enabled = false;
-                                writeLowpassX2P_btn.Enabled = false;
+                                lowpass_filt_X2P524_lbl.Enabled = false;
+                                hz_x2p524_lbl.Enabled = false;
+                                hz_x2p524_lbl2.Enabled = false;
+                                lowpassX2P524_tb.Enabled = false;
+                                newLowpassX2P524_combo.Enabled = false;
+                                writeLowpassX2P524_btn.Enabled = false;
                             }
 
 

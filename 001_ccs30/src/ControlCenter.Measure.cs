@@ -26,6 +26,7 @@ namespace ccs30
         /// <summary>
         /// Records every channel of the selected transmitters (of all listed ones when none is
         /// selected) every interval_ud seconds to savePath (.cc3) and the .csv beside it, drawn live.
+        /// Throws, with nothing recorded, when the files cannot be opened.
         /// </summary>
         public MeasureConfig StartMeasure(string savePath)
         {
@@ -50,7 +51,16 @@ namespace ccs30
             DataVisualizer.Instance.addUpdater(mc, gu);
             measure = mc;
             mc.start();
-            DataPersistent.Instance.registerMeasureConfig(mc);
+            try
+            {
+                DataPersistent.Instance.registerMeasureConfig(mc);
+            }
+            catch (Exception)
+            {
+                // The files could not be opened: nothing is recorded.
+                StopMeasure();
+                throw;
+            }
             DataVisualizer.Instance.registerMeasureConfig(mc);
             status_lbl.Text = "Messung läuft: " + savePath;
             return mc;
@@ -145,8 +155,16 @@ namespace ccs30
                 return;
             }
             string path = askFile(new SaveFileDialog(), "Messdatei (*.cc3)|*.cc3");
-            if (path != null)
+            if (path == null)
+                return;
+            try
+            {
                 StartMeasure(path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Messung konnte nicht gestartet werden: " + ex.Message, "Messung starten");
+            }
         }
 
         private void measureStop_btn_Click(object sender, EventArgs e)

@@ -14,6 +14,8 @@ namespace ccs30 {
 		private Transmitter trans;		
 		private UnitCalculator uc;
 		private Translator tr;
+		// True while a selected row's limits are put into the text boxes.
+		private bool showingLimits;
 		
 		/// <summary>
 		/// Required designer variable.
@@ -84,10 +86,12 @@ namespace ccs30 {
 		
 			if(channels_lv.SelectedItems.Count > 0) {
 				Channel c = (Channel)channels_lv.SelectedItems[0].Tag;
-				// Assigning the text raises min_tb_TextChanged, which parses the three-decimal
-				// text and writes it back to the settings.
+				// Assigning the text raises min_tb_TextChanged, which must not write the rounded
+				// three-decimal text back to the settings.
+				showingLimits = true;
 				min_tb.Text = channels_lv.SelectedItems[0].SubItems[1].Text;
 				max_tb.Text = channels_lv.SelectedItems[0].SubItems[2].Text;
+				showingLimits = false;
 				// Unset colors show as light blue for min and red for max.
 				min_panel.BackColor = Color.FromArgb( c.Settings.GetInt("UserMinColor", Color.LightBlue.ToArgb()) );
 				max_panel.BackColor = Color.FromArgb( c.Settings.GetInt("UserMaxColor", Color.Red.ToArgb()) );			
@@ -105,6 +109,7 @@ namespace ccs30 {
 		
 		
 		private void min_tb_TextChanged(object sender, System.EventArgs e) {
+			if(showingLimits) return;
 			Channel c = (Channel)channels_lv.SelectedItems[0].Tag;
 								
 			// Text that does not parse leaves the setting and the list cell unchanged.
@@ -121,6 +126,7 @@ namespace ccs30 {
 		}
 		
 		private void max_tb_TextChanged(object sender, System.EventArgs e) {
+			if(showingLimits) return;
 			Channel c = (Channel)channels_lv.SelectedItems[0].Tag;
 			
 			try {
@@ -143,6 +149,7 @@ namespace ccs30 {
 			max_panel.BackColor = cd.Color;
 			Channel c = (Channel)channels_lv.SelectedItems[0].Tag;
 			c.Settings.Set("UserMaxColor", cd.Color.ToArgb());
+			cd.Dispose();
 		}
 		
 		private void min_panel_Click(object sender, System.EventArgs e) {
@@ -153,6 +160,7 @@ namespace ccs30 {
 			min_panel.BackColor = cd.Color;
 			Channel c = (Channel)channels_lv.SelectedItems[0].Tag;
 			c.Settings.Set("UserMinColor", cd.Color.ToArgb());
+			cd.Dispose();
 		}
 		
 		/// <summary>
@@ -166,7 +174,7 @@ namespace ccs30 {
 				foreach(Channel c in trans.Channels.Values) {
 					foreach(Transmitter t in cc.Transmitters.Values) {
 						if(t.Channels.ContainsKey(c.Name)) {
-							t.Channels[c.Name].Settings.Set("UserMinColor", c.Settings.GetInt("UserMinColor", Color.Red.ToArgb()) );
+							t.Channels[c.Name].Settings.Set("UserMinColor", c.Settings.GetInt("UserMinColor", Color.LightBlue.ToArgb()) );
 							t.Channels[c.Name].Settings.Set("UserMaxColor", c.Settings.GetInt("UserMaxColor", Color.Red.ToArgb()) );
 							t.Channels[c.Name].Settings.Set("UserMaxValue", c.Settings.GetDouble("UserMaxValue", 20000.0) );
 							t.Channels[c.Name].Settings.Set("UserMinValue", c.Settings.GetDouble("UserMinValue", 0.0) );

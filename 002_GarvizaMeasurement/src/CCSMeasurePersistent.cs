@@ -71,8 +71,8 @@ namespace Garviza.Measurement
         }
 
         /// <summary>
-        /// Makes up to 10 attempts 50 ms apart, about half a second in all. After the last failure
-        /// no exception reaches the caller.
+        /// Makes up to 10 attempts 50 ms apart, about half a second in all. The last failure is
+        /// thrown to the caller.
         /// </summary>
         private void openFile()
         {
@@ -95,6 +95,8 @@ namespace Garviza.Measurement
                 catch (Exception e)
                 {
                     errorcount++;
+                    if (errorcount == 10)
+                        throw;
                     Thread.Sleep(50);
                 }
             }
@@ -116,6 +118,8 @@ namespace Garviza.Measurement
                 catch (Exception e)
                 {
                     errorcount++;
+                    if (errorcount == 10)
+                        throw;
                     Thread.Sleep(50);
                 }
 
@@ -167,7 +171,15 @@ namespace Garviza.Measurement
             if (mc.Settings.GetBool("EnableSaving", false))
             {
                 openFile();
-                openCSVFile();
+                try
+                {
+                    openCSVFile();
+                }
+                catch (Exception)
+                {
+                    closeFile();
+                    throw;
+                }
                 run = true;
                 ThreadPool.QueueUserWorkItem(a => saveDataThread());
 
@@ -187,15 +199,22 @@ namespace Garviza.Measurement
                 // The deadline advances from its previous value, not from the current time, so
                 // time spent writing does not stretch the interval.
                 DateTime nextSave = DateTime.Now;
-                saveHeader();
-                saveCSVHeader();
+                // Each pass holds the lock that updateConfig takes to reopen the files.
+                lock (this)
+                {
+                    saveHeader();
+                    saveCSVHeader();
+                }
 
                 while (run)
                 {
                     // SaveInterval is in ticks; the 5 s default is 50,000,000 ticks.
                     nextSave = nextSave.AddTicks(mc.Settings.GetLong("SaveInterval", TimeSpan.FromSeconds(5).Ticks));
-                    saveValues();
-                    saveCSVValues();
+                    lock (this)
+                    {
+                        saveValues();
+                        saveCSVValues();
+                    }
                     while (DateTime.Now < nextSave && run)
                     {
                         Thread.Sleep(200);
@@ -203,15 +222,21 @@ namespace Garviza.Measurement
                     }
                 }
                 // This last pass picks up readings added during the final wait.
-                saveValues();
-                saveCSVValues();
+                lock (this)
+                {
+                    saveValues();
+                    saveCSVValues();
+                }
             }
             finally
             {
                 // Both files are closed even when a write throws; the exception itself is not
                 // caught here.
-                closeFile();
-                closeCSVFile();
+                lock (this)
+                {
+                    closeFile();
+                    closeCSVFile();
+                }
             }
         }
 
@@ -257,13 +282,16 @@ namespace Garviza.Measurement
             {
                 c = mc.Connections[i];
 
-                if (i == 0)
+                lock (mc.Data[c])
                 {
-                    end = mc.Data[c].Count;
-                }
-                if (mc.Data[c].Count < end)
-                {
-                    end = mc.Data[c].Count;
+                    if (i == 0)
+                    {
+                        end = mc.Data[c].Count;
+                    }
+                    if (mc.Data[c].Count < end)
+                    {
+                        end = mc.Data[c].Count;
+                    }
                 }
             }
             for (int index = start; index < end; index++)
@@ -272,7 +300,8 @@ namespace Garviza.Measurement
                 for (int i = 0; i < mc.Connections.Count; i++)
                 {
                     c = mc.Connections[i];
-                    md = mc.Data[c][index];
+                    lock (mc.Data[c])
+                        md = mc.Data[c][index];
                     // Each channel adds "time.mmm;value;", so two channels give four fields per
                     // row. Time and value use the current culture's format.
                     tmpStr += (md.Time.ToString() + "." + md.Time.Millisecond.ToString("000") + ";");
@@ -428,27 +457,33 @@ namespace Garviza.Measurement
         }
 
         /// <summary>
-        /// Re-reads both paths and reopens only the files currently open; reopening truncates them.
-        /// Binary progress goes back to 0 so every reading is written again.
+        /// Re-reads both paths and reopens only the files currently open; reopening truncates them,
+        /// so each gets its header again. Progress goes back to 0 so every reading is written
+        /// again. Waits while the save thread is writing.
         /// </summary>
         public void updateConfig()
         {
-            fileName = mc.Settings.GetStr("SavePath", "");
-            if (fs != null)
+            lock (this)
             {
-                closeFile();
-                openFile();
-            }
-            CSVfileName = mc.Settings.GetStr("CSVSavePath", "");
-            if (CSV_fs != null)
-            {
-                closeCSVFile();
-                openCSVFile();
-            }
-            lastSave.Clear();
-            foreach (IConnection c in mc.Connections)
-            {
-                lastSave.Add(c, 0);
+                fileName = mc.Settings.GetStr("SavePath", "");
+                if (fs != null)
+                {
+                    closeFile();
+                    openFile();
+                    saveHeader();
+                }
+                CSVfileName = mc.Settings.GetStr("CSVSavePath", "");
+                if (CSV_fs != null)
+                {
+                    closeCSVFile();
+                    openCSVFile();
+                    saveCSVHeader();
+                }
+                lastSave.Clear();
+                foreach (IConnection c in mc.Connections)
+                {
+                    lastSave.Add(c, 0);
+                }
             }
         }
 
@@ -481,10 +516,9 @@ namespace Garviza.Measurement
             {
 
                 // The StreamReader decodes UTF-8. Each marker byte 0xFF is invalid UTF-8 and comes
-                // out as U+FFFD, so four in a row end the header.
-                while (count < 4)
+                // out as U+FFFD, so four in a row end the header, as does the end of the file.
+                while (count < 4 && tr.Read(c, 0, 1) > 0)
                 {
-                    tr.Read(c, 0, 1);
                     if (c[0] == 0xfffd)
                     {
                         count++;

@@ -32,12 +32,16 @@ namespace Garviza.Measurement
 
         public void unregisterAllMeasureConfigs()
         {
-            // Here stopMeasure runs while every config is still listed; the list is emptied only
-            // afterwards.
-            foreach (MeasureConfig mc in regMeasuresConfigs)
+            // Here stopMeasure runs while every config is still listed; they are removed only
+            // afterwards. A config registered meanwhile is not among them and stays listed.
+            List<MeasureConfig> all;
+            lock (regMeasuresConfigs)
+                all = new List<MeasureConfig>(regMeasuresConfigs);
+            foreach (MeasureConfig mc in all)
                 stopMeasure(mc);
             lock (regMeasuresConfigs)
-                regMeasuresConfigs.Clear();
+                foreach (MeasureConfig mc in all)
+                    regMeasuresConfigs.Remove(mc);
         }
 
         protected abstract void startMeasure(MeasureConfig mc);

@@ -163,9 +163,11 @@ namespace ccs30.Forms
                 // "---".
                 if (this.c.Trans.Vars.ContainsKey(this.c.Name + "_SPS"))
                 {
+                    TVar sps = this.c.Trans.Vars[this.c.Name + "_SPS"];
                     this.c.Trans.Vars.Remove(this.c.Name + "_SPS");
                     // Each channel's rate is a two-register double starting at 1008 + 2 × Number,
-                    // e.g. channel 3 reads 1014. Only numbers 0 to 5 get a new entry.
+                    // e.g. channel 3 reads 1014. Only numbers 0 to 5 get a new entry; any other
+                    // keeps its entry.
                     switch (this.c.Number)
                     {
                         case 0:
@@ -185,6 +187,9 @@ namespace ccs30.Forms
                             break;
                         case 5:
                             this.c.Trans.Vars.Add(this.c.Name + "_SPS", new F_MODBUS_Double(this.c.Trans, 1018, 2, SecurityLevel.CustomerService, SecurityLevel.Never));
+                            break;
+                        default:
+                            this.c.Trans.Vars.Add(this.c.Name + "_SPS", sps);
                             break;
                     }
                     double num = this.c.Trans.Vars[this.c.Name + "_SPS"].ToDouble();
