@@ -29,10 +29,10 @@ namespace ccs30
 		/// </summary>
 		private void checkTransmitter()
 		{
-			// Limit on wake-up and read attempts. Each retry loop below stops after 11 tries (num2
-			// > 10), about 550 ms at 50 ms per try.
-			int num = 10;
-			int num2 = 0;
+			// Limit on wake-up and read attempts. Each retry loop below stops after 11 tries (tries
+			// > maxTries), about 550 ms at 50 ms per try.
+			const int maxTries = 10;
+			int tries = 0;
 
 			try
 			{
@@ -47,77 +47,73 @@ namespace ccs30
 						if (configmode == ConfigurationMode.Single250 && !online && enableAutoSearch250)
 						{
 							comport250.Com.open(this);
-							num2 = 0;
+							tries = 0;
 							comport250.Com.close(this);
 							Dictionary<string, object> configCopy = comport250.Com.getConfigCopy();
 							configCopy["baudrate"] = baudrate250;
 							transmitterToSelect = tfac.createTransmitter(comport250, configCopy, 250);
 							readMaster();
 						}
-						bool flag = false;
+						bool done = false;
 						// Transmitters with a ConTc channel are woken first and then polled until
 						// F73 returns a temperature that is neither 0 nor NaN, or until the
 						// attempt limit is reached.
 						if (selectedTransmitter.Channels.ContainsKey("ConTc"))
 						{
-							num2 = 0;
+							tries = 0;
 							do
 							{
-								flag = ((GarvizaDevice)selectedTransmitter).GarvizaCom.wakeUp();
+								done = selectedTransmitter.GarvizaCom.wakeUp();
 								Thread.Sleep(50);
-								num2++;
-								if (flag)
-								{
-									flag = true;
-								}
+								tries++;
 
-								if (num2 > num)
+								if (tries > maxTries)
 								{
-									flag = true;
+									done = true;
 								}
 							}
-							while (!flag);
-							num2 = 0;
-							flag = false;
+							while (!done);
+							tries = 0;
+							done = false;
 							double tempInKelvin = 0.0;
 							do
 							{
-								tempInKelvin = ((GarvizaDevice)selectedTransmitter).GarvizaCom.F73(((GarvizaDevice)selectedTransmitter).Address, 10);
+								tempInKelvin = selectedTransmitter.GarvizaCom.F73(selectedTransmitter.Address, 10);
 								Thread.Sleep(50);
-								num2++;
+								tries++;
 								if (tempInKelvin != 0.0 && !double.IsNaN(tempInKelvin))
 								{
-									flag = true;
+									done = true;
 								}
-								if (num2 > num)
+								if (tries > maxTries)
 								{
-									flag = true;
+									done = true;
 								}
 							}
-							while (!flag);
+							while (!done);
 						}
 						else if (uv.Send_wake_up)
 						{
-							num2 = 0;
-							flag = false;
+							tries = 0;
+							done = false;
 							do
 							{
 								// Wakes only the transmitter at the selected address, not the
 								// whole bus.
-								bool flag2 = ((GarvizaDevice)selectedTransmitter).GarvizaCom.wakeUp_with_distinct_adress(((GarvizaDevice)selectedTransmitter).Address);
-								num2++;
-								if (flag2)
+								bool awake = selectedTransmitter.GarvizaCom.wakeUp_with_distinct_adress(selectedTransmitter.Address);
+								tries++;
+								if (awake)
 								{
-									flag = true;
+									done = true;
 								}
 
-								if (num2 > num)
+								if (tries > maxTries)
 								{
-									flag = true;
+									done = true;
 								}
 								Thread.Sleep(50);
 							}
-							while (!flag);
+							while (!done);
 						}
 						if (selectedTransmitter != null && updateTransmitter)
 						{
@@ -171,11 +167,11 @@ namespace ccs30
 			{
 				// A closed port is opened before the online check. If access is denied, the
 				// message is shown and the transmitter is treated as offline.
-				if (!((GarvizaDevice)selectedTransmitter).GarvizaCom.Com.IsOpen)
+				if (!selectedTransmitter.GarvizaCom.Com.IsOpen)
 				{
 					try
 					{
-						((GarvizaDevice)selectedTransmitter).GarvizaCom.Com.open(selectedTransmitter);
+						selectedTransmitter.GarvizaCom.Com.open(selectedTransmitter);
 						online = tfac.isOnline(selectedTransmitter, true);
 						error_label.Text = "";
 					}
@@ -189,9 +185,9 @@ namespace ccs30
 					online = tfac.isOnline(selectedTransmitter, true);
 				}
 			}
-			catch (InvalidOperationException ex2)
+			catch (InvalidOperationException ex)
 			{
-				error_label.Text = ex2.Message;
+				error_label.Text = ex.Message;
 			}
 			catch (KeyNotFoundException)
 			{
@@ -210,14 +206,13 @@ namespace ccs30
 			if (online && run)
 			{
 				if (configmode != ConfigurationMode.Collection)
-				foreach (object obj in tabs.Controls)
+				foreach (Control tab in tabs.Controls)
 				{
-					Control control = (Control)obj;
-					if (control.Name != "admin_tab")
+					if (tab.Name != "admin_tab")
 					{
-						foreach (object obj2 in control.Controls)
+						foreach (Control control in tab.Controls)
 						{
-							((Control)obj2).Enabled = true;
+							control.Enabled = true;
 						}
 					}
 				}
@@ -236,13 +231,11 @@ namespace ccs30
 					if (baudrate_label.Text == "9600")
 					{
 						// The stored byte is in tenths, so a raw 35 shows as 3.5.
-						double num = selectedTransmitter.Vars["MODBUS Inter-Frame Time 9k6"].ToByte() / 10.0;
-						modbus_interframe_time_ed.Text = num.ToString();
+						modbus_interframe_time_ed.Text = (selectedTransmitter.Vars["MODBUS Inter-Frame Time 9k6"].ToByte() / 10.0).ToString();
 					}
 					if (baudrate_label.Text == "115200")
 					{
-						double num = selectedTransmitter.Vars["MODBUS Inter-Frame Time 115k2"].ToByte() / 10.0;
-						modbus_interframe_time_ed.Text = num.ToString();
+						modbus_interframe_time_ed.Text = (selectedTransmitter.Vars["MODBUS Inter-Frame Time 115k2"].ToByte() / 10.0).ToString();
 					}
 					baud_rate_change = false;
 				}
@@ -307,9 +300,9 @@ namespace ccs30
 						{
 							errorCounter++;
 						}
-						catch (InvalidOperationException ex3)
+						catch (InvalidOperationException ex)
 						{
-							error_label.Text = ex3.Message;
+							error_label.Text = ex.Message;
 						}
 						catch (KeyNotFoundException)
 						{
@@ -329,14 +322,13 @@ namespace ccs30
 			else
 			{
 				if (configmode != ConfigurationMode.Collection)
-				foreach (object obj3 in tabs.Controls)
+				foreach (Control tab in tabs.Controls)
 				{
-					Control control2 = (Control)obj3;
-					if (control2.Name != "admin_tab")
+					if (tab.Name != "admin_tab")
 					{
-						foreach (object obj4 in control2.Controls)
+						foreach (Control control in tab.Controls)
 						{
-							((Control)obj4).Enabled = false;
+							control.Enabled = false;
 						}
 					}
 				}
@@ -385,22 +377,16 @@ namespace ccs30
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(string.Concat(new string[]
-				{
-					tr.translate("configureFailed", "Konfiguration konnte nicht übernommen werden."),
-					" (",
-					ex.GetType().ToString(),
-					")"
-				}));
+				MessageBox.Show(tr.translate("configureFailed", "Konfiguration konnte nicht übernommen werden.") + " (" + ex.GetType() + ")");
 			}
-			address_label.Text = ((GarvizaDevice)selectedTransmitter).Address.ToString();
-			address2_label.Text = ((GarvizaDevice)selectedTransmitter).Address.ToString();
+			address_label.Text = selectedTransmitter.Address.ToString();
+			address2_label.Text = selectedTransmitter.Address.ToString();
 		}
 
 		private void writeBaudrate_btn_Click(object sender, EventArgs e)
 		{
-			int num = 0;
-			byte b = 0;
+			int comByte = 0;
+			byte bits = 0;
 
 			try
 			{
@@ -459,101 +445,91 @@ namespace ccs30
 				}
 				if (selectedTransmitter.GetType().Equals(typeof(THB)))
 				{
-					byte b2 = THB.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
+					byte baudIndex = THB.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					// The entry is removed before Add because Add on a key that already exists
 					// would throw.
 					selectedTransmitter.Vars.Remove("baudrate");
-					selectedTransmitter.Vars.Add("baudrate", new F100Nibble((GarvizaDevice)selectedTransmitter, b2, 0, 1, false, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
+					selectedTransmitter.Vars.Add("baudrate", new F100Nibble((GarvizaDevice)selectedTransmitter, baudIndex, 0, 1, false, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
 					baudrate_label.Text = THB.indexToBaudrate(selectedTransmitter.Vars["baudrate"].ToByte()).ToString();
 					if (selectedTransmitter.Vars["parity"].Writeable)
 					{
 						// This is checked before anything is written, so a user below level 1 gets
 						// the read-only message and the device keeps its old settings.
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						byte[] array = new byte[5];
-						array[0] = 0;
-						array[1] = 0;
-						array[2] = 0;
-						array[3] = 0;
-						array[4] = 0;
+						byte[] parityBlock = new byte[5];
 						if (newParityOn_rdo.Checked)
 						{
-							array[1] = 22;
+							parityBlock[1] = 22;
 						}
 						selectedTransmitter.Vars.Remove("parity");
-						selectedTransmitter.Vars.Add("parity", new F100Boolean((GarvizaDevice)selectedTransmitter, array, 0, 1, 4, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("parity", new F100Boolean((GarvizaDevice)selectedTransmitter, parityBlock, 0, 1, 4, SecurityLevel.guru, SecurityLevel.expert));
 					}
 					if (selectedTransmitter.Vars["evenParity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						byte[] array2 = new byte[5];
-						array2[0] = 0;
-						array2[1] = 0;
-						array2[2] = 0;
-						array2[3] = 0;
-						array2[4] = 0;
+						byte[] evenParityBlock = new byte[5];
 						if (newParityEven_rdo.Checked)
 						{
-							array2[1] = 32;
+							evenParityBlock[1] = 32;
 						}
 						selectedTransmitter.Vars.Remove("evenParity");
-						selectedTransmitter.Vars.Add("evenParity", new F100Boolean((GarvizaDevice)selectedTransmitter, array2, 0, 1, 5, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("evenParity", new F100Boolean((GarvizaDevice)selectedTransmitter, evenParityBlock, 0, 1, 5, SecurityLevel.guru, SecurityLevel.expert));
 					}
 					// The whole block 0 is read back first so that only byte 1 changes when it is
 					// written again with F101; the other bytes keep what the device already holds.
-					byte[] array3 = ((GarvizaDevice)selectedTransmitter).GarvizaCom.F100(((GarvizaDevice)selectedTransmitter).Address, 0);
-					array3[1] = 0;
+					byte[] block0 = selectedTransmitter.GarvizaCom.F100(selectedTransmitter.Address, 0);
+					block0[1] = 0;
 					if (selectedTransmitter.Vars["baudrate"].ToByte() == 1)
 					{
-						num = 1;
+						comByte = 1;
 					}
 					if (selectedTransmitter.Vars["parity"].ToBoolean())
 					{
-						num += 16;
+						comByte += 16;
 					}
 					if (selectedTransmitter.Vars["evenParity"].ToBoolean())
 					{
-						num += 32;
+						comByte += 32;
 					}
 
 					// Only the eight combinations of bit 0 (baud), 16 (parity on) and 32 (even
 					// parity) are listed; every sum the three flags can produce is covered, so
-					// byte 1 of the block always ends up equal to num. Example: 115200 baud with
+					// byte 1 of the block always ends up equal to comByte. Example: 115200 baud with
 					// even parity gives 1 + 16 + 32 = 49.
-					switch (num)
+					switch (comByte)
 					{
 					case 0:
-						array3[1] = 0;
+						block0[1] = 0;
 						break;
 					case 1:
-						array3[1] = 1;
+						block0[1] = 1;
 						break;
 					case 16:
-						array3[1] = 16;
+						block0[1] = 16;
 						break;
 					case 17:
-						array3[1] = 17;
+						block0[1] = 17;
 						break;
 					case 32:
-						array3[1] = 32;
+						block0[1] = 32;
 						break;
 					case 33:
-						array3[1] = 33;
+						block0[1] = 33;
 						break;
 					case 48:
-						array3[1] = 48;
+						block0[1] = 48;
 						break;
 					case 49:
-						array3[1] = 49;
+						block0[1] = 49;
 						break;
 					}
-					((GarvizaDevice)selectedTransmitter).GarvizaCom.F101(((GarvizaDevice)selectedTransmitter).Address, 0, array3);
+					selectedTransmitter.GarvizaCom.F101(selectedTransmitter.Address, 0, block0);
 
 					// The device is given time to take over the new settings before the port is
 					// switched to them.
@@ -579,90 +555,80 @@ namespace ccs30
 				}
 				if (selectedTransmitter.GetType().Equals(typeof(TS30_X2)))
 				{
-					byte b3 = TS30_X2.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
+					byte baudIndex = TS30_X2.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					selectedTransmitter.Vars.Remove("baudrate");
-					selectedTransmitter.Vars.Add("baudrate", new F100Nibble((GarvizaDevice)selectedTransmitter, b3, 0, 1, false, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
+					selectedTransmitter.Vars.Add("baudrate", new F100Nibble((GarvizaDevice)selectedTransmitter, baudIndex, 0, 1, false, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
 					baudrate_label.Text = TS30_X2.indexToBaudrate(selectedTransmitter.Vars["baudrate"].ToByte()).ToString();
 					if (selectedTransmitter.Vars["parity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						byte[] array4 = new byte[5];
-						array4[0] = 0;
-						array4[1] = 0;
-						array4[2] = 0;
-						array4[3] = 0;
-						array4[4] = 0;
+						byte[] parityBlock = new byte[5];
 						if (newParityOn_rdo.Checked)
 						{
-							array4[1] = 22;
+							parityBlock[1] = 22;
 						}
 						selectedTransmitter.Vars.Remove("parity");
-						selectedTransmitter.Vars.Add("parity", new F100Boolean((GarvizaDevice)selectedTransmitter, array4, 0, 1, 4, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("parity", new F100Boolean((GarvizaDevice)selectedTransmitter, parityBlock, 0, 1, 4, SecurityLevel.guru, SecurityLevel.expert));
 					}
 					if (selectedTransmitter.Vars["evenParity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						byte[] array5 = new byte[5];
-						array5[0] = 0;
-						array5[1] = 0;
-						array5[2] = 0;
-						array5[3] = 0;
-						array5[4] = 0;
+						byte[] evenParityBlock = new byte[5];
 						if (newParityEven_rdo.Checked)
 						{
-							array5[1] = 32;
+							evenParityBlock[1] = 32;
 						}
 						selectedTransmitter.Vars.Remove("evenParity");
-						selectedTransmitter.Vars.Add("evenParity", new F100Boolean((GarvizaDevice)selectedTransmitter, array5, 0, 1, 5, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("evenParity", new F100Boolean((GarvizaDevice)selectedTransmitter, evenParityBlock, 0, 1, 5, SecurityLevel.guru, SecurityLevel.expert));
 					}
-					byte[] array6 = ((GarvizaDevice)selectedTransmitter).GarvizaCom.F100(((GarvizaDevice)selectedTransmitter).Address, 0);
-					array6[1] = 0;
+					byte[] block0 = selectedTransmitter.GarvizaCom.F100(selectedTransmitter.Address, 0);
+					block0[1] = 0;
 					if (selectedTransmitter.Vars["baudrate"].ToByte() == 1)
 					{
-						num = 1;
+						comByte = 1;
 					}
 					if (selectedTransmitter.Vars["parity"].ToBoolean())
 					{
-						num += 16;
+						comByte += 16;
 					}
 					if (selectedTransmitter.Vars["evenParity"].ToBoolean())
 					{
-						num += 32;
+						comByte += 32;
 					}
-					switch (num)
+					switch (comByte)
 					{
 					case 0:
-						array6[1] = 0;
+						block0[1] = 0;
 						break;
 					case 1:
-						array6[1] = 1;
+						block0[1] = 1;
 						break;
 					case 16:
-						array6[1] = 16;
+						block0[1] = 16;
 						break;
 					case 17:
-						array6[1] = 17;
+						block0[1] = 17;
 						break;
 					case 32:
-						array6[1] = 32;
+						block0[1] = 32;
 						break;
 					case 33:
-						array6[1] = 33;
+						block0[1] = 33;
 						break;
 					case 48:
-						array6[1] = 48;
+						block0[1] = 48;
 						break;
 					case 49:
-						array6[1] = 49;
+						block0[1] = 49;
 						break;
 					}
-					((GarvizaDevice)selectedTransmitter).GarvizaCom.F101(((GarvizaDevice)selectedTransmitter).Address, 0, array6);
+					selectedTransmitter.GarvizaCom.F101(selectedTransmitter.Address, 0, block0);
 					selectedTransmitter.setComConfig("baudrate", int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					if (newParityOn_rdo.Checked)
 					{
@@ -682,90 +648,80 @@ namespace ccs30
 				}
 				if (selectedTransmitter.GetType().Equals(typeof(TS30_X2P_523)))
 				{
-					byte b4 = TS30_X2P_523.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
+					byte baudIndex = TS30_X2P_523.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					selectedTransmitter.Vars.Remove("baudrate");
-					selectedTransmitter.Vars.Add("baudrate", new F100Nibble((GarvizaDevice)selectedTransmitter, b4, 0, 1, false, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
+					selectedTransmitter.Vars.Add("baudrate", new F100Nibble((GarvizaDevice)selectedTransmitter, baudIndex, 0, 1, false, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
 					baudrate_label.Text = TS30_X2P_523.indexToBaudrate(selectedTransmitter.Vars["baudrate"].ToByte()).ToString();
 					if (selectedTransmitter.Vars["parity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						byte[] array7 = new byte[5];
-						array7[0] = 0;
-						array7[1] = 0;
-						array7[2] = 0;
-						array7[3] = 0;
-						array7[4] = 0;
+						byte[] parityBlock = new byte[5];
 						if (newParityOn_rdo.Checked)
 						{
-							array7[1] = 22;
+							parityBlock[1] = 22;
 						}
 						selectedTransmitter.Vars.Remove("parity");
-						selectedTransmitter.Vars.Add("parity", new F100Boolean((GarvizaDevice)selectedTransmitter, array7, 0, 1, 4, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("parity", new F100Boolean((GarvizaDevice)selectedTransmitter, parityBlock, 0, 1, 4, SecurityLevel.guru, SecurityLevel.expert));
 					}
 					if (selectedTransmitter.Vars["evenParity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						byte[] array8 = new byte[5];
-						array8[0] = 0;
-						array8[1] = 0;
-						array8[2] = 0;
-						array8[3] = 0;
-						array8[4] = 0;
+						byte[] evenParityBlock = new byte[5];
 						if (newParityEven_rdo.Checked)
 						{
-							array8[1] = 32;
+							evenParityBlock[1] = 32;
 						}
 						selectedTransmitter.Vars.Remove("evenParity");
-						selectedTransmitter.Vars.Add("evenParity", new F100Boolean((GarvizaDevice)selectedTransmitter, array8, 0, 1, 5, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("evenParity", new F100Boolean((GarvizaDevice)selectedTransmitter, evenParityBlock, 0, 1, 5, SecurityLevel.guru, SecurityLevel.expert));
 					}
-					byte[] array9 = ((GarvizaDevice)selectedTransmitter).GarvizaCom.F100(((GarvizaDevice)selectedTransmitter).Address, 0);
-					array9[1] = 0;
+					byte[] block0 = selectedTransmitter.GarvizaCom.F100(selectedTransmitter.Address, 0);
+					block0[1] = 0;
 					if (selectedTransmitter.Vars["baudrate"].ToByte() == 1)
 					{
-						num = 1;
+						comByte = 1;
 					}
 					if (selectedTransmitter.Vars["parity"].ToBoolean())
 					{
-						num += 16;
+						comByte += 16;
 					}
 					if (selectedTransmitter.Vars["evenParity"].ToBoolean())
 					{
-						num += 32;
+						comByte += 32;
 					}
-					switch (num)
+					switch (comByte)
 					{
 					case 0:
-						array9[1] = 0;
+						block0[1] = 0;
 						break;
 					case 1:
-						array9[1] = 1;
+						block0[1] = 1;
 						break;
 					case 16:
-						array9[1] = 16;
+						block0[1] = 16;
 						break;
 					case 17:
-						array9[1] = 17;
+						block0[1] = 17;
 						break;
 					case 32:
-						array9[1] = 32;
+						block0[1] = 32;
 						break;
 					case 33:
-						array9[1] = 33;
+						block0[1] = 33;
 						break;
 					case 48:
-						array9[1] = 48;
+						block0[1] = 48;
 						break;
 					case 49:
-						array9[1] = 49;
+						block0[1] = 49;
 						break;
 					}
-					((GarvizaDevice)selectedTransmitter).GarvizaCom.F101(((GarvizaDevice)selectedTransmitter).Address, 0, array9);
+					selectedTransmitter.GarvizaCom.F101(selectedTransmitter.Address, 0, block0);
 					selectedTransmitter.setComConfig("baudrate", int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					if (newParityOn_rdo.Checked)
 					{
@@ -785,55 +741,55 @@ namespace ccs30
 				}
 				if (selectedTransmitter.GetType().Equals(typeof(TS30_X2P_524)))
 				{
-					byte b5 = TS30_X2P_524.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
+					byte baudIndex = TS30_X2P_524.baudrateToIndex(int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					selectedTransmitter.Vars.Remove("baudrate");
 					// For this type the settings are single bits in register 10: bit 0 is the baud
 					// rate, 4 is parity, 5 is even parity and 6 is two stop bits. The whole
 					// register is written with F33.
-					selectedTransmitter.Vars.Add("baudrate", new F32Boolean((GarvizaDevice)selectedTransmitter, b5, 10, 0, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
+					selectedTransmitter.Vars.Add("baudrate", new F32Boolean((GarvizaDevice)selectedTransmitter, baudIndex, 10, 0, "0 = 9600 Baud; 1 = 115200 Baud", SecurityLevel.expert, SecurityLevel.none));
 					baudrate_label.Text = TS30_X2P_524.stateToBaudrate(selectedTransmitter.Vars["baudrate"].ToBoolean()).ToString();
 					if (selectedTransmitter.Vars["parity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						b = 0;
+						bits = 0;
 						if (newParityOn_rdo.Checked)
 						{
-							b = 16;
+							bits = 16;
 						}
 						selectedTransmitter.Vars.Remove("parity");
-						selectedTransmitter.Vars.Add("parity", new F32Boolean((GarvizaDevice)selectedTransmitter, b, 10, 4, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("parity", new F32Boolean((GarvizaDevice)selectedTransmitter, bits, 10, 4, SecurityLevel.guru, SecurityLevel.expert));
 					}
 					if (selectedTransmitter.Vars["evenParity"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						b = 0;
+						bits = 0;
 						if (newParityEven_rdo.Checked)
 						{
-							b = 32;
+							bits = 32;
 						}
 						selectedTransmitter.Vars.Remove("evenParity");
-						selectedTransmitter.Vars.Add("evenParity", new F32Boolean((GarvizaDevice)selectedTransmitter, b, 10, 5, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("evenParity", new F32Boolean((GarvizaDevice)selectedTransmitter, bits, 10, 5, SecurityLevel.guru, SecurityLevel.expert));
 					}
 					if (selectedTransmitter.Vars["stopbit"].Writeable)
 					{
-						if ((int)acc.Level < 1)
+						if (acc.Level < Security.AccessLevel.User)
 						{
 							throw new ValueNotWritableException(tr.translate("readOnlyValue", "Dieser Wert kann nur gelesen werden."));
 						}
-						b = 0;
+						bits = 0;
 						// Index 1 of the combo means two stop bits.
 						if (stop_bit_combo.SelectedIndex == 1)
 						{
-							b = 64;
+							bits = 64;
 						}
 						selectedTransmitter.Vars.Remove("stopbit");
-						selectedTransmitter.Vars.Add("stopbit", new F32Boolean((GarvizaDevice)selectedTransmitter, b, 10, 6, SecurityLevel.guru, SecurityLevel.expert));
+						selectedTransmitter.Vars.Add("stopbit", new F32Boolean((GarvizaDevice)selectedTransmitter, bits, 10, 6, SecurityLevel.guru, SecurityLevel.expert));
 						if (selectedTransmitter.Vars["stopbit"].ToBoolean())
 						{
 							stopBit_label.Text = "2 StopBits";
@@ -846,24 +802,24 @@ namespace ccs30
 					// Builds the com byte from the four flags: bit 0 is the baud rate, 16 is
 					// parity on, 32 is even parity and 64 is two stop bits. Example: 115200 baud,
 					// parity on, odd, two stop bits gives 1 + 16 + 64 = 81.
-					b = 0;
+					bits = 0;
 					if (selectedTransmitter.Vars["baudrate"].ToBoolean())
 					{
-						b = 1;
+						bits = 1;
 					}
 					if (selectedTransmitter.Vars["parity"].ToBoolean())
 					{
-						b += 16;
+						bits += 16;
 					}
 					if (selectedTransmitter.Vars["evenParity"].ToBoolean())
 					{
-						b += 32;
+						bits += 32;
 					}
 					if (selectedTransmitter.Vars["stopbit"].ToBoolean())
 					{
-						b += 64;
+						bits += 64;
 					}
-					((GarvizaDevice)selectedTransmitter).GarvizaCom.F33(((GarvizaDevice)selectedTransmitter).Address, 10, b);
+					selectedTransmitter.GarvizaCom.F33(selectedTransmitter.Address, 10, bits);
 					selectedTransmitter.setComConfig("baudrate", int.Parse(newBaudrate_combo.SelectedItem.ToString()));
 					if (newParityOn_rdo.Checked)
 					{
@@ -894,13 +850,7 @@ namespace ccs30
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(string.Concat(new string[]
-				{
-					tr.translate("configureFailed", "Konfiguration konnte nicht übernommen werden."),
-					" (",
-					ex.GetType().ToString(),
-					")"
-				}));
+				MessageBox.Show(tr.translate("configureFailed", "Konfiguration konnte nicht übernommen werden.") + " (" + ex.GetType() + ")");
 			}
 		}
 	}
