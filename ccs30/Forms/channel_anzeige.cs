@@ -104,7 +104,7 @@ namespace ccs30.Forms
                 {
                     // The calculation byte indexes the transmitter's calculation names. If the
                     // lookup fails, the label stays visible with its previous text.
-                    this.calc_name_lbl.Text = this.tr.translate("calculation", "Berechnung") + ":" + this.c.Trans.Calculations[(int)this.c.Vars["calculation"].ToByte()];
+                    this.calc_name_lbl.Text = this.tr.translate("calculation", "Berechnung") + ":" + this.c.Trans.Calculations[this.c.Vars["calculation"].ToByte()];
                 }
                 catch (Exception)
                 {
@@ -192,23 +192,23 @@ namespace ccs30.Forms
                             this.c.Trans.Vars.Add(this.c.Name + "_SPS", sps);
                             break;
                     }
-                    double num = this.c.Trans.Vars[this.c.Name + "_SPS"].ToDouble();
-                    if (double.IsNaN(num))
+                    double rate = this.c.Trans.Vars[this.c.Name + "_SPS"].ToDouble();
+                    if (double.IsNaN(rate))
                     {
                         this.SPS_display.Text = "NaN";
                     }
-                    else if (double.IsPositiveInfinity(num))
+                    else if (double.IsPositiveInfinity(rate))
                     {
                         this.SPS_display.Text = "+Inf";
                     }
-                    else if (double.IsNegativeInfinity(num))
+                    else if (double.IsNegativeInfinity(rate))
                     {
                         this.SPS_display.Text = "-Inf";
                     }
                     else
                     {
-                        num = Math.Round(num, digits);
-                        this.SPS_display.Text = num.ToString();
+                        rate = Math.Round(rate, digits);
+                        this.SPS_display.Text = rate.ToString();
                     }
                 }
                 else
@@ -276,30 +276,30 @@ namespace ccs30.Forms
                     {
                         this.oldValue = value;
                     }
-                    double value2;
+                    double shownValue;
                     // ResetValue is a one-shot request. It is cleared here and pulls the reading
                     // two-to-one towards the previous value, e.g. old 3.0 and new 6.0 give (2 ×
                     // 3.0 + 6.0) / 3 = 4.0.
                     if (this.c.ResetValue)
                     {
                         this.c.ResetValue = false;
-                        value2 = (this.oldValue * 2.0 + value) / 3.0;
+                        shownValue = (this.oldValue * 2.0 + value) / 3.0;
                     }
                     else
                     {
-                        value2 = value;
+                        shownValue = value;
                     }
-                    if (double.IsNaN(value2))
+                    if (double.IsNaN(shownValue))
                     {
                         this.currentValue_tb.Text = "NaN";
                         this.currentValue_tb.BackColor = Color.Coral;
                     }
-                    else if (double.IsPositiveInfinity(value2))
+                    else if (double.IsPositiveInfinity(shownValue))
                     {
                         this.currentValue_tb.Text = "+Inf";
                         this.currentValue_tb.BackColor = Color.Coral;
                     }
-                    else if (double.IsNegativeInfinity(value2))
+                    else if (double.IsNegativeInfinity(shownValue))
                     {
                         this.currentValue_tb.Text = "-Inf";
                         this.currentValue_tb.BackColor = Color.Coral;
@@ -334,11 +334,11 @@ namespace ccs30.Forms
                             {
                                 if (this.c.Trans.isPUnit(this.c))
                                 {
-                                    this.currentValue_tb.Text = this.uc.barToValue(value2).ToString(this.c.getFormat());
+                                    this.currentValue_tb.Text = this.uc.barToValue(shownValue).ToString(this.c.getFormat());
                                 }
                                 else
                                 {
-                                    this.currentValue_tb.Text = value2.ToString(this.c.getFormat());
+                                    this.currentValue_tb.Text = shownValue.ToString(this.c.getFormat());
                                 }
                             }
                         }
@@ -346,25 +346,25 @@ namespace ccs30.Forms
                         {
                             // Pressure readings are scaled by the channel first, then converted
                             // from bar into the selected unit.
-                            this.currentValue_tb.Text = this.uc.barToValue(this.c.scale(value2)).ToString(this.c.getFormat());
+                            this.currentValue_tb.Text = this.uc.barToValue(this.c.scale(shownValue)).ToString(this.c.getFormat());
                         }
                         else if (this.c.isType(typeof(CurrentChannel)))
                         {
-                            this.currentValue_tb.Text = value2.ToString("F2");
+                            this.currentValue_tb.Text = shownValue.ToString("F2");
                         }
                         else if (this.c.isType(typeof(VoltageChannel)))
                         {
-                            this.currentValue_tb.Text = value2.ToString("F3");
+                            this.currentValue_tb.Text = shownValue.ToString("F3");
                         }
                         else
                         {
-                            this.currentValue_tb.Text = value2.ToString(this.c.getFormat());
+                            this.currentValue_tb.Text = shownValue.ToString(this.c.getFormat());
                         }
                     }
                     // The shown value becomes the history, so a NaN or infinity here makes the
                     // next reading seed afresh. If an ArithmeticException is caught, this line is
                     // skipped and the history stays as it was.
-                    this.oldValue = value2;
+                    this.oldValue = shownValue;
                 }
                 catch (ArithmeticException)
                 {
