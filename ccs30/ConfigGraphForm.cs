@@ -108,7 +108,7 @@ namespace ccs30
             unitDiv_rdio.Text = tr.translate("unitDiv", "Unit/Div");
             auto_rdio.Text = tr.translate("value", "Wert");
             channels_grpbx.Text = tr.translate("scaling", "Skalierung") + " " + uc.SelectedUnit.Name + "/div";
-            yScaling_chkbx.Text = tr.translate("yAxis", "Y-Achse").ToString();
+            yScaling_chkbx.Text = tr.translate("yAxis", "Y-Achse");
             y2Scaling_chkbx.Text = tr.translate("y2Axis", "Y2-Achse");
             roll_chkbx.Text = tr.translate("windowWidth", "Fensterbreite") + ":";
             scaling_grid.Columns[0].HeaderText = tr.translate("channel", "Kanal");
@@ -200,25 +200,25 @@ namespace ccs30
             // new row, before the constructor has set its Tag.
             if (e.RowIndex >= 0 && scaling_grid.Rows[e.RowIndex].Tag != null)
             {
-                double scale = 1, gain = 1;
+                double offset = 1, gain = 1;
                 string sign = "";
                 // Whichever column was edited, the offset is in column 2 and the units/div in column 1.
-                if (double.TryParse(scaling_grid[2, e.RowIndex].Value.ToString(), out scale) && double.TryParse(scaling_grid[1, e.RowIndex].Value.ToString(), out gain))
+                if (double.TryParse(scaling_grid[2, e.RowIndex].Value.ToString(), out offset) && double.TryParse(scaling_grid[1, e.RowIndex].Value.ToString(), out gain))
                 {
                     if (e.ColumnIndex == 2)
                     {
-                        gu.changeOffset((Channel)scaling_grid.Rows[e.RowIndex].Tag, scale);
+                        gu.changeOffset((Channel)scaling_grid.Rows[e.RowIndex].Tag, offset);
                     }
                 }
 
                 Channel ch = (Channel)scaling_grid.Rows[e.RowIndex].Tag;
-                if (scale > 0)
+                if (offset > 0)
                 {
-                    sign = "+" + scale.ToString();
+                    sign = "+" + offset.ToString();
                 }
-                else if (scale < 0)
+                else if (offset < 0)
                 {
-                    sign = scale.ToString();
+                    sign = offset.ToString();
                 }
                 if (ch is PChannel)
                 {                     
@@ -260,7 +260,7 @@ namespace ccs30
             
             if (comboChange != null)
             {
-                double gain = 1, scale = 0;
+                double gain = 1, offset = 0;
                 string sign = "";
                 
                 if (double.TryParse(comboChange.SelectedItem.ToString(), out gain))
@@ -273,23 +273,23 @@ namespace ccs30
                 // An offset of "0" is not set again and leaves the label without a sign.
                 if (scaling_grid[2, rowIndex].Value.ToString() != "0")
                 {
-                    scale = 0;
+                    offset = 0;
                     // The cell still holds the old units/div until the edit is committed, so gain
                     // keeps the chosen one. The offset stays in divisions.
-                    if (double.TryParse(scaling_grid[2, rowIndex].Value.ToString(), out scale))
+                    if (double.TryParse(scaling_grid[2, rowIndex].Value.ToString(), out offset))
                     {
-                        gu.changeOffset((Channel)scaling_grid.Rows[rowIndex].Tag, scale);
+                        gu.changeOffset((Channel)scaling_grid.Rows[rowIndex].Tag, offset);
                     }
                 }
 
                 Channel ch = (Channel)scaling_grid.Rows[rowIndex].Tag;
-                if (scale > 0)
+                if (offset > 0)
                 {
-                    sign = "+" + scale.ToString();
+                    sign = "+" + offset.ToString();
                 }
-                else if (scale < 0)
+                else if (offset < 0)
                 {
-                    sign = scale.ToString();
+                    sign = offset.ToString();
                 }
                 if (ch is PChannel)
                 {
