@@ -38,10 +38,6 @@ namespace Garviza.Measurement
 
         public void addUpdater(MeasureConfig mc, IGraphicUpdater graphicUpdater)
         {
-            var mcCopy = mc;
-            IGraphicUpdater guCopy = graphicUpdater;
-
-
             // Registration runs on the thread pool, so the caller never waits for the lock. An
             // update right after this call may not see the new updater yet.
             ThreadPool.QueueUserWorkItem(a =>
@@ -50,34 +46,31 @@ namespace Garviza.Measurement
                 {
                     if (!updater.ContainsKey(mc))
                     {
-                        updater.Add(mcCopy, new List<IGraphicUpdater>());
+                        updater.Add(mc, new List<IGraphicUpdater>());
                     }
-                    if (!updater[mcCopy].Contains(guCopy))
+                    if (!updater[mc].Contains(graphicUpdater))
                     {
-                        updater[mcCopy].Add(guCopy);
+                        updater[mc].Add(graphicUpdater);
                     }
                 }
             });
         }
         public void removeUpdater(MeasureConfig mc, IGraphicUpdater graphicUpdater)
         {
-            MeasureConfig mcCopy = mc;
-            IGraphicUpdater guCopy = graphicUpdater;
-
             // Removal is queued the same way and takes effect later.
             ThreadPool.QueueUserWorkItem(a =>
             {
                 lock (updater)
                 {
-                    if (updater.ContainsKey(mcCopy))
+                    if (updater.ContainsKey(mc))
                     {
-                        if (updater[mcCopy].Contains(guCopy))
+                        if (updater[mc].Contains(graphicUpdater))
                         {
-                            updater[mcCopy].Remove(guCopy);
+                            updater[mc].Remove(graphicUpdater);
                         }
-                        if (updater[mcCopy].Count == 0)
+                        if (updater[mc].Count == 0)
                         {
-                            updater.Remove(mcCopy);
+                            updater.Remove(mc);
                         }
                     }
                 }
@@ -85,14 +78,13 @@ namespace Garviza.Measurement
         }
         public void removeUpdater(MeasureConfig mc)
         {
-            MeasureConfig mcCopy = mc;
             ThreadPool.QueueUserWorkItem(a =>
             {
                 lock (updater)
                 {
-                    if (updater.ContainsKey(mcCopy))
+                    if (updater.ContainsKey(mc))
                     {
-                        updater.Remove(mcCopy);
+                        updater.Remove(mc);
                     }
                 }
             });
