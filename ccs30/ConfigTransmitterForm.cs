@@ -30,7 +30,7 @@ namespace ccs30
             // false.
             updateTransmitter = false;
 
-            int urRow, urCol;
+            int urRow, lowPassIndex;
             int tableIndex = 0;
             int calcIndex = 0;
             
@@ -1712,12 +1712,12 @@ namespace ccs30
 
                                 if (resetWriteValues)
                                 {
-                                    // urCol holds the filter index. Errors from an index the combo
-                                    // does not have are ignored, which leaves the label unchanged.
-                                    urCol = selectedTransmitter.Vars["lowPasFilter"].ToByte();
+                                    // Errors from a filter index the combo does not have are
+                                    // ignored, which leaves the label unchanged.
+                                    lowPassIndex = selectedTransmitter.Vars["lowPasFilter"].ToByte();
                                     try
                                     {
-                                        newLowpassX2P_combo.SelectedIndex = urCol;
+                                        newLowpassX2P_combo.SelectedIndex = lowPassIndex;
                                         lowpassX2P_tb.Text = newLowpassX2P_combo.SelectedItem.ToString();
                                     } catch (Exception) { }
                                     
@@ -1846,10 +1846,10 @@ namespace ccs30
 
                                 if (resetWriteValues)
                                 {
-                                    urCol = selectedTransmitter.Vars["lowPasFilter"].ToByte();
+                                    lowPassIndex = selectedTransmitter.Vars["lowPasFilter"].ToByte();
                                     try
                                     {
-                                        newLowpassX2P524_combo.SelectedIndex = urCol;
+                                        newLowpassX2P524_combo.SelectedIndex = lowPassIndex;
                                         lowpassX2P524_tb.Text = newLowpassX2P524_combo.SelectedItem.ToString();
                                         update_X2P_table_view();
                                     }
