@@ -332,7 +332,6 @@ namespace Garviza.Measurement
             int end = 0;
             short chNr = 0;
             List<MeasureData> values = new List<MeasureData>();
-            LogEntries logger = LogEntries.Instance;
 
             foreach (IConnection c in mc.Connections)
             {
@@ -497,7 +496,6 @@ namespace Garviza.Measurement
             string extension = "";
             MeasureConfig mc = null;
             bool header = false;
-            LogEntries logger = LogEntries.Instance;
 
             extension = Path.GetExtension(path);
             FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
@@ -618,7 +616,7 @@ namespace Garviza.Measurement
             }
             catch (Exception e)
             {
-                LogEntries.Instance.log(LogLevel.error, "CCSMeasurePersistent.OpenMeasureConfig(): " + e.GetType()?.ToString() + "->" + e.Message);
+                LogEntries.Instance.log(LogLevel.error, "CCSMeasurePersistent.OpenMeasureConfig(): " + e.GetType().ToString() + "->" + e.Message);
                 fr.Close();
                 if (!header)
                 {
@@ -767,7 +765,7 @@ namespace Garviza.Measurement
             }
             catch (Exception e)
             {
-                logger.log(LogLevel.error, "CCSMeasurePersistent.recoverMeasureData(): " + e.GetType()?.ToString() + "->" + e.Message);
+                logger.log(LogLevel.error, "CCSMeasurePersistent.recoverMeasureData(): " + e.GetType().ToString() + "->" + e.Message);
                 fr.Close();
             }
             return mc;
